@@ -46,6 +46,7 @@ public class BlendTests
 	public void The_flavour_and_the_glass_name_the_filling(string flavour, int glass, string filling)
 	{
 		GameManager.Instance.flavour = flavour;
+		GameManager.Instance.flavour2 = null;
 		Load(4);
 		Player.Frame();
 		Player.Tap("glass_btn" + glass);

@@ -9,6 +9,7 @@ public class DecorateTests
 	{
 		GameManager.Instance.glass_counter = 2;
 		GameManager.Instance.flavour2 = "flavour_1.2";
+		GameManager.Instance.topping_name = null;
 		Load(5);
 		Player.Frame();
 		Assert.True(Shown("glass2") && Shown("flavour_1.2") && !Shown("glass1"));
@@ -74,9 +75,9 @@ public class DecorateTests
 	{
 		Decorate(4);
 		Player.Hold("glass4", 3);
-		Player.Hold("glass4", 2);
+		Player.Hold("glass4", 4.8f);
 		float width = At("flavour_1.4").localScale.x;
-		Assert.InRange(width, 0.5f, 0.7f);
+		Assert.InRange(width, 0.01f, 0.1f);
 		Player.Wait(6);
 		Assert.Equal(width, At("flavour_1.4").localScale.x);
 		Assert.False(On("re_fill"));

@@ -7,6 +7,7 @@ public class FruitTests
 	[Fact]
 	public void Flavour_choice_keeps_the_fruit_drops_it_on_the_board_and_brings_the_knives()
 	{
+		GameManager.Instance.flavour = null;
 		Load(2);
 		Player.Wait(2.6f);
 		Player.Tap("flavour_2");

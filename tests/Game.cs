@@ -33,6 +33,7 @@ static class Game
 	// Level 2 up to where the chosen knife can be dragged onto the board.
 	public static void ChooseFruitAndKnife(int flavour, int knife)
 	{
+		GameManager.Instance.selected_bowl = null;
 		Load(2);
 		Player.Wait(2.6f);
 		Player.Tap("flavour_" + flavour);
@@ -91,6 +92,8 @@ static class Game
 
 	public static void ChooseGlass(int glass)
 	{
+		GameManager.Instance.flavour2 = null;
+		GameManager.Instance.glass_counter = 0;
 		Player.Tap("glass_selection_btn");
 		Player.Wait(1.5f);
 		Player.Tap("glass_btn" + glass);
@@ -102,6 +105,7 @@ static class Game
 	{
 		GameManager.Instance.glass_counter = glass;
 		GameManager.Instance.flavour2 = "flavour_1." + glass;
+		GameManager.Instance.topping_name = null;
 		Load(5);
 		foreach (var (button, pick) in new[] { ("straw_btn", "straw_3"), ("emoji_btn", "emoji4"), ("topping_btn", "topping_5"), ("background_btn", "bg_2") })
 		{
