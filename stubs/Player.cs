@@ -51,10 +51,11 @@ public static class Player
 
 	public static void Frame()
 	{
-		foreach (var script in Scripts())
+		var scripts = objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToArray();
+		foreach (var script in scripts)
 			if (!script.started && Alive(script)) { script.started = true; Call(script, "Start"); }
 		if (pressed != null) Send(pressed, "OnMouseDrag");
-		foreach (var script in Scripts())
+		foreach (var script in scripts)
 			if (script.started && script.enabled && Alive(script)) Call(script, "Update");
 		foreach (var routine in routines.ToArray())
 			if (routine.resumeAt <= frame && routines.Contains(routine)) Step(routine);
@@ -179,6 +180,4 @@ public static class Player
 	static bool Alive(Component component) { return component.gameObject.components.Contains(component); }
 
 	static int Frames(float seconds) { return (int)Math.Round(seconds / frameTime); }
-
-	static MonoBehaviour[] Scripts() { return objects.SelectMany(o => o.components).OfType<MonoBehaviour>().ToArray(); }
 }
