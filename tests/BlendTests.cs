@@ -72,10 +72,7 @@ public class BlendTests
 		Assert.Equal(1, At("flavour_1.2").localScale.x, 3);
 		Assert.False(On("next_btn"));
 		Player.Wait(8);
-		Assert.True(Shown("next_btn") && On("next_btn"));
-		Player.Tap("next_btn");
-		Player.Wait(0.8f);
-		Assert.Equal(5, Application.loadedLevel);
+		NextLoads(5);
 	}
 
 	// Over one second, each effect goes out to its far end and back to where it started.

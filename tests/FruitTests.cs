@@ -135,10 +135,7 @@ public class FruitTests
 		AssertAt("strawberry_collection1", 1.662f, -0.89f);
 		Assert.Equal(1, Heard("sound youdidit"));
 		Player.Wait(6.5f);
-		Assert.True(Shown("next_btn") && On("next_btn"));
-		Player.Tap("next_btn");
-		Player.Wait(0.8f);
-		Assert.Equal(3, Application.loadedLevel);
+		NextLoads(3);
 	}
 
 	[Fact]

@@ -30,6 +30,15 @@ static class Game
 		Assert.Equal(y, p.y, 3);
 	}
 
+	// The next button that ends a level is shown and on, and leads to the level after.
+	public static void NextLoads(int level)
+	{
+		Assert.True(Shown("next_btn") && On("next_btn"));
+		Player.Tap("next_btn");
+		Player.Wait(0.8f);
+		Assert.Equal(level, Application.loadedLevel);
+	}
+
 	// Level 2 up to where the chosen knife can be dragged onto the board.
 	public static void ChooseFruitAndKnife(int flavour, int knife)
 	{

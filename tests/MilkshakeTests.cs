@@ -69,10 +69,7 @@ public class MilkshakeTests
 		Player.Wait(1);
 		Assert.Equal(-5, At("duster").position.x, 3);
 		Player.Wait(6.5f);
-		Assert.True(Shown("next_btn") && On("next_btn"));
-		Player.Tap("next_btn");
-		Player.Wait(0.8f);
-		Assert.Equal(4, Application.loadedLevel);
+		NextLoads(4);
 	}
 
 	[Fact]
