@@ -59,7 +59,7 @@ public static class Player
 			if (script.started && script.enabled && Alive(script)) Call(script, "Update");
 		foreach (var routine in routines.ToArray())
 			if (routine.resumeAt <= frame && routines.Contains(routine)) Step(routine);
-		foreach (var component in doomed.ToArray()) Remove(component);
+		foreach (var component in doomed) Remove(component);
 		doomed.Clear();
 		frame++;
 		if (pendingLevel != null) { int level = pendingLevel.Value; pendingLevel = null; Load(level); }
