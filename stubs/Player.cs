@@ -84,11 +84,14 @@ public static class Player
 		Release();
 	}
 
-	// Carries the pressed object onto the target's position in 20 frames, stays there, then lets go.
+	// Carries the pressed object onto the target's position in 20 frames, stays there, then lets go;
+	// a target that the level lacks is logged and nothing is pressed.
 	public static void Drag(string name, string target, float seconds)
 	{
+		var goal = GameObject.Find(target);
+		if (goal == null) { Log("no " + target + " in this level"); return; }
 		Press(name);
-		Vector3 from = Input.mousePosition, to = GameObject.Find(target).transform.position;
+		Vector3 from = Input.mousePosition, to = goal.transform.position;
 		for (int i = 1; i <= 20; i++)
 		{
 			Input.mousePosition = from + (to - from) * (i / 20f);
