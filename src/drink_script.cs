@@ -16,10 +16,12 @@ public class drink_script : MonoBehaviour {
 
 		iTween.Resume(GameObject.Find(GameManager.Instance.flavour2));
 		iTween.Resume(GameObject.Find(GameManager.Instance.topping_name));
+		if (GameObject.Find(GameManager.Instance.flavour2).GetComponent<iTween>() != null || GameObject.Find(GameManager.Instance.topping_name).GetComponent<iTween>() != null)
+			return;
 
 
 		// A zero-height topping means it is already gone, so only the flavour shrinks, to zero
-		// over 5 seconds. This restarts from scale 1 on every press.
+		// over 5 seconds. It starts from scale 1 on the first press after the topping has gone.
 		if (GameObject.Find(GameManager.Instance.topping_name).transform.localScale.y==0)
 		{
 			GameObject.Find (GameManager.Instance.flavour2).transform.localScale=new Vector2(1,1);			

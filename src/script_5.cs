@@ -37,6 +37,9 @@ public class script_5 : MonoBehaviour
 		// "<flavour>_mix" object makes Find return null and this line throws.
 		GameObject.Find(GameManager.Instance.flavour + "_mix").GetComponent<MeshRenderer>().enabled = true;
 
+		// No glass is chosen in this scene yet; a filling left from an earlier round does not count.
+		GameManager.Instance.flavour2 = null;
+
 		StartCoroutine (main());	
 		
 	}
@@ -207,9 +210,9 @@ public class script_5 : MonoBehaviour
 
 		GameObject.Find("wheel").GetComponent<tk2dButton>().enabled = true; 
 		
-		// A ScaleBtnEffect is added on every call, so calling this more than once stacks several
-		// effects on the wheel.
-		GameObject.Find("wheel").AddComponent<ScaleBtnEffect>(); 
+		// The slider can be opened again to change the glass; the wheel keeps its one ScaleBtnEffect.
+		if(GameObject.Find("wheel").GetComponent<ScaleBtnEffect>() == null)
+			GameObject.Find("wheel").AddComponent<ScaleBtnEffect>(); 
 
 		
 	}
@@ -419,6 +422,8 @@ public class script_5 : MonoBehaviour
 	
 	{
 		
+		// The wheel fills the chosen glass, so it does nothing until a glass is chosen.
+		if(GameManager.Instance.flavour2 == null) return;
 		
 		GameObject.Find("Sparkles2").GetComponent<ParticleSystem>().Play();
 		
@@ -456,8 +461,7 @@ public class script_5 : MonoBehaviour
 			
 		yield return new WaitForSeconds(0.8f);
 		
-		// flavour2 must already be set by a select_glass method; if no glass was chosen for this
-		// flavour, Find gets a stale or invalid name.
+		// flavour2 is set by the select_glass method of this scene; wheel_button waits for it.
 		GameObject.Find(GameManager.Instance.flavour2 ).GetComponent<MeshRenderer>().enabled = true;
 			
 			GameObject.Find(GameManager.Instance.flavour2).transform.localScale = new Vector2 (0,0);

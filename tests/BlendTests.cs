@@ -57,7 +57,13 @@ public class BlendTests
 	[Fact]
 	public void The_wheel_spins_until_it_is_paused_fills_the_glass_and_next_loads_decorating()
 	{
+		GameManager.Instance.flavour2 = "flavour_1.1";
 		PourIntoMachine();
+		Player.Tap("glass_selection_btn");
+		Player.Wait(1.5f);
+		Player.Tap("wheel");
+		Player.Wait(6);
+		Assert.False(Shown("flavour_1.1"));
 		ChooseGlass(2);
 		Player.Tap("wheel");
 		Player.Wait(2);
