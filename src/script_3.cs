@@ -12,12 +12,12 @@ public class script_3 : MonoBehaviour
 	/// Counts the cuts made so far. make_slices compares it with 5 to end the cutting stage, then
 	/// resets it to 0.
 	/// </summary>
-	int count1;
+	int cut_count;
 	/// <summary>
 	/// The dragged knife passed in by slices(). make_slices animates this object, so it must be set
 	/// before that coroutine starts.
 	/// </summary>
-	GameObject obj;
+	GameObject knife;
 	/// <summary>
 	/// Only one of the three flavour flags is set, by the select_flavour method that was tapped.
 	/// make_slices and the bowl coroutines branch on these flags, and each bowl coroutine clears
@@ -374,15 +374,15 @@ public class script_3 : MonoBehaviour
 	
 	/// <summary>
 	/// Public entry called with the knife object when a cut is made. Each call counts one cut and
-	/// starts a full cut animation. Calls that overlap would share the same obj and count1.
+	/// starts a full cut animation. Calls that overlap would share the same knife and cut_count.
 	/// </summary>
-	public void slices(GameObject gameObj)
+	public void slices(GameObject dropped_knife)
 	{
-		obj = gameObj;
+		knife = dropped_knife;
 		
-		// count1 is raised before the animation runs. That way the check against 5 inside
+		// cut_count is raised before the animation runs. That way the check against 5 inside
 		// make_slices sees this cut already counted.
-		count1+=1;
+		cut_count+=1;
 		
 		StartCoroutine(make_slices());		
 	}
@@ -402,16 +402,16 @@ public class script_3 : MonoBehaviour
 		
 			// A short pause lets the Drag release finish before iTween takes over the knife.
 			yield return new WaitForSeconds(0.1f);			
-			iTween.MoveTo(obj, iTween.Hash("x", 0.2f, "y", -0.55f, "time", 0.2f));
+			iTween.MoveTo(knife, iTween.Hash("x", 0.2f, "y", -0.55f, "time", 0.2f));
 			yield return new WaitForSeconds(0.2f);
 			// With "speed" instead of "time", iTween derives the duration from the angle, so the
 			// tilt takes about 26.27 / 70 ≈ 0.38 s.
-			iTween.RotateTo(obj, iTween.Hash("z", -26.27f, "speed", 70f));
+			iTween.RotateTo(knife, iTween.Hash("z", -26.27f, "speed", 70f));
 			yield return new WaitForSeconds(0.2f);
 			GameObject.Find("knife").GetComponent<AudioSource>().Play();
-			iTween.MoveTo(obj, iTween.Hash("x", 0.32f, "y", -2.1f, "time", 0.5f));
+			iTween.MoveTo(knife, iTween.Hash("x", 0.32f, "y", -2.1f, "time", 0.5f));
 			yield return new WaitForSeconds(0.5f);
-			iTween.MoveTo(obj, iTween.Hash("x", 2f, "y", -2.1f, "time", 0.1f));
+			iTween.MoveTo(knife, iTween.Hash("x", 2f, "y", -2.1f, "time", 0.1f));
 		
 			// The swap from whole fruit to slices happens while the knife is at the bottom of its
 			// stroke, so the cut looks instant.
@@ -425,11 +425,11 @@ public class script_3 : MonoBehaviour
 			// The hidden whole fruit is parked off to the left at x -4.33. The else branch below
 			// brings it back for the next cut.
 			iTween.MoveTo(GameObject.Find("blueberry"), iTween.Hash("x", -4.33f, "y", -1.83f, "time", 0.5f, "easetype", iTween.EaseType.easeOutQuad));
-			iTween.RotateTo(obj, iTween.Hash("z", 0f, "speed", 70f));			
+			iTween.RotateTo(knife, iTween.Hash("z", 0f, "speed", 70f));			
 			yield return new WaitForSeconds(0.1f);		
 		
 			
-			iTween.MoveTo(obj, iTween.Hash("x", 1.69f, "y", 1.5f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));
+			iTween.MoveTo(knife, iTween.Hash("x", 1.69f, "y", 1.5f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));
 			yield return new WaitForSeconds(0.7f);
 			GameObject.Find("swish").GetComponent<AudioSource>().Play();
 			iTween.MoveTo(GameObject.Find("slices"), iTween.Hash("x", 5f, "y", -1.87f, "time", 0.5f, "easetype", iTween.EaseType.easeOutExpo));
@@ -438,13 +438,13 @@ public class script_3 : MonoBehaviour
 			// Five cuts end the stage. The knife moves off to x 6.31 and the three empty bowls
 			// enter. The counter is reset, so a later round of cutting would start again from
 			// zero.
-			if(count1 == 5)
+			if(cut_count == 5)
 			{
 				GameObject.Find("swish").GetComponent<AudioSource>().Play();
 				
 				// No Drag is added in this branch, so after the fifth cut the knife cannot be
 				// dragged again.
-				iTween.MoveTo(obj, iTween.Hash("x", 6.31f, "y", 1.5f,"time",0.5f, "easetype",iTween.EaseType.easeInBack));
+				iTween.MoveTo(knife, iTween.Hash("x", 6.31f, "y", 1.5f,"time",0.5f, "easetype",iTween.EaseType.easeInBack));
 				yield return new WaitForSeconds(0.7f);
 				GameObject.Find("swish").GetComponent<AudioSource>().Play();
 				iTween.MoveTo(GameObject.Find("empty_bowl1"), iTween.Hash("x", -2.05f, "y", 3.29f,"time",0.7f, "easetype",iTween.EaseType.easeOutQuad));
@@ -459,13 +459,13 @@ public class script_3 : MonoBehaviour
 				GameObject.Find("empty_bowl1").GetComponent<tk2dButton>().enabled = true;
 				GameObject.Find("empty_bowl2").GetComponent<tk2dButton>().enabled = true;
 				GameObject.Find("empty_bowl3").GetComponent<tk2dButton>().enabled = true;							
-				count1 = 0;
+				cut_count = 0;
 			}
 			
 			else
 			{
 				// Resume continues any paused iTween on the knife before Drag is attached again.
-				iTween.Resume(obj);				
+				iTween.Resume(knife);				
 			
 				// Shows the whole fruit again and brings it back from x -4.33. The slices are
 				// hidden and reset under it, so the next cut starts from the same picture.
@@ -480,7 +480,7 @@ public class script_3 : MonoBehaviour
 				yield return new WaitForSeconds(0.1f);								
 				// Drag is added again only here, so the knife can be dragged only between cuts and
 				// never during the animation.
-				obj.AddComponent<Drag>();	
+				knife.AddComponent<Drag>();	
 			}
 		}
 		
@@ -490,14 +490,14 @@ public class script_3 : MonoBehaviour
 		if(strawberry == true)
 		{	
 			yield return new WaitForSeconds(0.1f);			
-			iTween.MoveTo(obj, iTween.Hash("x", 0.47f, "y", -0.539f, "time", 0.2f));
+			iTween.MoveTo(knife, iTween.Hash("x", 0.47f, "y", -0.539f, "time", 0.2f));
 			yield return new WaitForSeconds(0.2f);
-			iTween.RotateTo(obj, iTween.Hash("z", -26.27f, "speed", 70f));
+			iTween.RotateTo(knife, iTween.Hash("z", -26.27f, "speed", 70f));
 			yield return new WaitForSeconds(0.2f);			
 			GameObject.Find("knife").GetComponent<AudioSource>().Play();
-			iTween.MoveTo(obj, iTween.Hash("x", 0.47f, "y", -2.1f, "time", 0.5f));
+			iTween.MoveTo(knife, iTween.Hash("x", 0.47f, "y", -2.1f, "time", 0.5f));
 			yield return new WaitForSeconds(0.5f);
-			iTween.MoveTo(obj, iTween.Hash("x", 1.5f, "y", -2.1f, "time", 0.1f));
+			iTween.MoveTo(knife, iTween.Hash("x", 1.5f, "y", -2.1f, "time", 0.1f));
 		
 			GameObject.Find("strawberry").GetComponent<MeshRenderer>().enabled = false;			
 			GameObject.Find("strawberry_slices").GetComponent<MeshRenderer>().enabled= true;
@@ -507,10 +507,10 @@ public class script_3 : MonoBehaviour
 			GameObject.Find("task_particles").GetComponent<ParticleSystem>().Play();
 			yield return new WaitForSeconds(0.1f);
 			iTween.MoveTo(GameObject.Find("strawberry"), iTween.Hash("x", -4.33f, "y", -1.83f, "time", 0.5f, "easetype", iTween.EaseType.easeOutQuad));
-			iTween.RotateTo(obj, iTween.Hash("z", 0f, "speed", 70f));			
+			iTween.RotateTo(knife, iTween.Hash("z", 0f, "speed", 70f));			
 			yield return new WaitForSeconds(0.1f);
 			
-			iTween.MoveTo(obj, iTween.Hash("x", 1.693f, "y", 1.5f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));
+			iTween.MoveTo(knife, iTween.Hash("x", 1.693f, "y", 1.5f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));
 			yield return new WaitForSeconds(0.7f);
 			GameObject.Find("swish").GetComponent<AudioSource>().Play();
 			iTween.MoveTo(GameObject.Find("strawberry_slices"), iTween.Hash("x", 5f, "y", -1.87f, "time", 0.7f, "easetype", iTween.EaseType.easeOutExpo));
@@ -518,11 +518,11 @@ public class script_3 : MonoBehaviour
 			
 			// Here the knife leaves with easeOutQuad over 0.7 s, while the other two flavours use
 			// easeInBack over 0.5 s.
-			if(count1 == 5)
+			if(cut_count == 5)
 			{
 				GameObject.Find("swish").GetComponent<AudioSource>().Play();
 				
-				iTween.MoveTo(obj, iTween.Hash("x", 6.31f, "y", 1.5f,"time",0.7f, "easetype",iTween.EaseType.easeOutQuad));
+				iTween.MoveTo(knife, iTween.Hash("x", 6.31f, "y", 1.5f,"time",0.7f, "easetype",iTween.EaseType.easeOutQuad));
 				yield return new WaitForSeconds(0.7f);
 				GameObject.Find("swish").GetComponent<AudioSource>().Play();
 				iTween.MoveTo(GameObject.Find("empty_bowl1"), iTween.Hash("x", -2.05f, "y", 3.29f,"time",0.7f, "easetype",iTween.EaseType.easeOutQuad));
@@ -536,12 +536,12 @@ public class script_3 : MonoBehaviour
 				GameObject.Find("empty_bowl1").GetComponent<tk2dButton>().enabled = true;
 				GameObject.Find("empty_bowl2").GetComponent<tk2dButton>().enabled = true;
 				GameObject.Find("empty_bowl3").GetComponent<tk2dButton>().enabled = true;						
-				count1 = 0;
+				cut_count = 0;
 			}
 			
 			else
 			{
-				iTween.Resume(obj);				
+				iTween.Resume(knife);				
 			
 				GameObject.Find("strawberry").GetComponent<MeshRenderer>().enabled= true;
 				GameObject.Find("swish").GetComponent<AudioSource>().Play ();
@@ -550,7 +550,7 @@ public class script_3 : MonoBehaviour
 				GameObject.Find("strawberry_slices").GetComponent<MeshRenderer>().enabled= false;
 				iTween.MoveTo(GameObject.Find("strawberry_slices"), iTween.Hash("x", 0f, "y", -1.85f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));								
 				yield return new WaitForSeconds(0.1f);								
-				obj.AddComponent<Drag>();	
+				knife.AddComponent<Drag>();	
 			}
 		}
 		
@@ -558,15 +558,15 @@ public class script_3 : MonoBehaviour
 		if(mango == true)
 		{
 			yield return new WaitForSeconds(0.1f);			
-			iTween.MoveTo(obj, iTween.Hash("x", 0.47f, "y", -0.539f, "time", 0.2f));
+			iTween.MoveTo(knife, iTween.Hash("x", 0.47f, "y", -0.539f, "time", 0.2f));
 			yield return new WaitForSeconds(0.2f);
-			iTween.RotateTo(obj, iTween.Hash("z", -26.27f, "speed", 70f));
+			iTween.RotateTo(knife, iTween.Hash("z", -26.27f, "speed", 70f));
 			yield return new WaitForSeconds(0.2f);
 			
 			GameObject.Find("knife").GetComponent<AudioSource>().Play();
-			iTween.MoveTo(obj, iTween.Hash("x", 0.47f, "y", -2.1f, "time", 0.5f));
+			iTween.MoveTo(knife, iTween.Hash("x", 0.47f, "y", -2.1f, "time", 0.5f));
 			yield return new WaitForSeconds(0.5f);
-			iTween.MoveTo(obj, iTween.Hash("x", 1.5f, "y", -2.1f, "time", 0.1f));
+			iTween.MoveTo(knife, iTween.Hash("x", 1.5f, "y", -2.1f, "time", 0.1f));
 		
 			GameObject.Find("mango").GetComponent<MeshRenderer>().enabled = false;
 			GameObject.Find("mango_slices").GetComponent<MeshRenderer>().enabled= true;
@@ -575,20 +575,20 @@ public class script_3 : MonoBehaviour
 			GameObject.Find("task_particles").GetComponent<ParticleSystem>().Play();
 			yield return new WaitForSeconds(0.1f);			
 			iTween.MoveTo(GameObject.Find("mango"), iTween.Hash("x", -4.33f, "y", -1.83f, "time", 0.5f, "easetype", iTween.EaseType.easeOutQuad));
-			iTween.RotateTo(obj, iTween.Hash("z", 0f, "speed", 70f));			
+			iTween.RotateTo(knife, iTween.Hash("z", 0f, "speed", 70f));			
 			yield return new WaitForSeconds(0.1f);
 			
-			iTween.MoveTo(obj, iTween.Hash("x", 1.69f, "y", 1.5f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));
+			iTween.MoveTo(knife, iTween.Hash("x", 1.69f, "y", 1.5f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));
 			yield return new WaitForSeconds(0.7f);
 			GameObject.Find("swish").GetComponent<AudioSource>().Play();
 			iTween.MoveTo(GameObject.Find("mango_slices"), iTween.Hash("x", 5f, "y", -1.87f, "time", 0.7f, "easetype", iTween.EaseType.easeOutExpo));
 			yield return new WaitForSeconds(1f);
 			
-			if(count1 == 5)
+			if(cut_count == 5)
 			{
 				GameObject.Find("swish").GetComponent<AudioSource>().Play();
 				
-				iTween.MoveTo(obj, iTween.Hash("x", 6.31f, "y", 1.5f,"time",0.7f, "easetype",iTween.EaseType.easeInBack));
+				iTween.MoveTo(knife, iTween.Hash("x", 6.31f, "y", 1.5f,"time",0.7f, "easetype",iTween.EaseType.easeInBack));
 				yield return new WaitForSeconds(0.7f);
 				GameObject.Find("swish").GetComponent<AudioSource>().Play();
 				iTween.MoveTo(GameObject.Find("empty_bowl1"), iTween.Hash("x", -2.05f, "y", 3.29f,"time",0.7f, "easetype",iTween.EaseType.easeOutCirc));
@@ -602,12 +602,12 @@ public class script_3 : MonoBehaviour
 				GameObject.Find("empty_bowl1").GetComponent<tk2dButton>().enabled = true;
 				GameObject.Find("empty_bowl2").GetComponent<tk2dButton>().enabled = true;
 				GameObject.Find("empty_bowl3").GetComponent<tk2dButton>().enabled = true;							
-				count1 = 0;
+				cut_count = 0;
 			}
 			
 			else
 			{
-				iTween.Resume(obj);				
+				iTween.Resume(knife);				
 			
 				GameObject.Find("mango").GetComponent<MeshRenderer>().enabled= true;
 				GameObject.Find("swish").GetComponent<AudioSource>().Play ();
@@ -617,7 +617,7 @@ public class script_3 : MonoBehaviour
 				GameObject.Find("mango_slices").GetComponent<MeshRenderer>().enabled= false;
 				iTween.MoveTo(GameObject.Find("mango_slices"), iTween.Hash("x", 0f, "y", -1.85f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBounce));								
 				yield return new WaitForSeconds(0.1f);								
-				obj.AddComponent<Drag>();	
+				knife.AddComponent<Drag>();	
 			}
 		}	
 	}
