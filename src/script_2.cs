@@ -87,8 +87,8 @@ public class script_2 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Swaps the two pour frames every 0.1 s; 52 loops last about 10.4 s, outlasting the 11.5 s
-	/// scene only slightly less.
+	/// Swaps the two pour frames every 0.1 s; 52 loops last about 10.4 s, a little less than the
+	/// 11.6 s before the next scene loads.
 	/// </summary>
 	IEnumerator flip(){
 		
